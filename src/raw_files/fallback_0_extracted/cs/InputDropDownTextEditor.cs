@@ -1,0 +1,92 @@
+#pragma warning disable 1591
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using C1.Util.Win;
+using C1.Win.Input.Base;
+using C1.Win.Input.Base.Editors;
+using System.Windows.Automation.Provider;
+
+internal class InputDropDownTextEditor : InputTextEditor
+{
+    private DropDownController _iet;
+
+    internal override void SetOwner(EditorContext editor)
+    {
+        base.SetOwner(editor);
+
+        _drTextEditor = (DropDownHost)editor;
+        this.Name = "InputDropDownTextEditor";
+    }
+
+    protected override bool ShouldHandleEscape()
+    {
+        return !_drTextEditor.DroppedDown;
+    }
+
+    protected override void OnReadOnlyChanged(EventArgs e)
+    {
+        base.OnReadOnlyChanged(e);
+        UpdateCaretVisibility();
+    }
+
+    protected override void OnGotFocus(EventArgs e)
+    {
+        base.OnGotFocus(e);
+        UpdateCaretVisibility();
+    }
+
+    private void UpdateCaretVisibility() 
+    { 
+        if (ReadOnly)
+        {
+            Win32.HideCaret(Handle); 
+        }
+        else
+        {
+            Win32.ShowCaret(Handle); 
+        }
+    }
+
+    /// <summary>
+    /// Handle WndProc messages.
+    /// We use it for Accessibility feature.
+    /// </summary>
+    /// <param name="m"></param>
+    protected override void WndProc(ref System.Windows.Forms.Message m)
+    {
+        if (m.Msg == Win32Const.WM_GETOBJECT && (int)m.LParam == -25 && !DesignMode)
+        {
+            m.Result = System.Windows.Automation.Provider.AutomationInteropProvider.ReturnRawElementProvider(Handle, m.WParam, m.LParam, RawElementProvider);
+            return;
+        }
+
+        base.WndProc(ref m);
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Never),
+     Browsable(false),
+     DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public virtual System.Windows.Automation.Provider.IRawElementProviderSimple RawElementProvider
+    {
+        get { return Controller; }
+    }
+
+    internal DropDownController Controller
+    {
+        get
+        {
+            if (_iet == null)
+            {
+                _iet = new DropDownController(this, Parent as C1DropDownEditorBase);
+            }
+
+            _iet.Initialize();
+            return _iet;
+        }
+    }
+
+    DropDownHost _drTextEditor;
+}
