@@ -11,13 +11,13 @@ using System.Windows.Automation.Provider;
 
 internal class InputDropDownTextEditor : InputTextEditor
 {
-    private DropDownController _iet;
+    private cb _iet;
 
     internal override void SetOwner(EditorContext editor)
     {
         base.SetOwner(editor);
 
-        _drTextEditor = (DropDownHost)editor;
+        _drTextEditor = (C1DropDownControlBase)editor;
         this.Name = "InputDropDownTextEditor";
     }
 
@@ -74,13 +74,13 @@ internal class InputDropDownTextEditor : InputTextEditor
         get { return Controller; }
     }
 
-    internal DropDownController Controller
+    internal cb Controller
     {
         get
         {
             if (_iet == null)
             {
-                _iet = new DropDownController(this, Parent as C1DropDownEditorBase);
+                _iet = new cb(this, Parent as C1DropDownControlBase);
             }
 
             _iet.Initialize();
@@ -88,5 +88,5 @@ internal class InputDropDownTextEditor : InputTextEditor
         }
     }
 
-    DropDownHost _drTextEditor;
+    C1DropDownControlBase _drTextEditor;
 }
