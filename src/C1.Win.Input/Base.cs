@@ -19,7 +19,7 @@ namespace C1.Win.Input.Base
 		internal C1ButtonControl(bk element)
 		{
 			Element = element;
-			ThemeProvider = new ThemeProvider { CurrentTheme = m.a() };
+			ThemeProvider = new ThemeProvider { CurrentTheme = StyleElement.CreateStyles() };
 			ThemeProvider.CurrentTheme.Changed += (sender, e) => ApplyStyle();
 			ApplyStyle();
 		}
@@ -28,11 +28,11 @@ namespace C1.Win.Input.Base
 
 		internal ThemeProvider ThemeProvider { get; }
 
-		internal abstract fx m { get; }
+		internal abstract StyleElement StyleElement { get; }
 
 		internal void ApplyStyle()
 		{
-			m.b(this, ThemeProvider.CurrentTheme);
+			StyleElement.ApplyStyle(this, ThemeProvider.CurrentTheme);
 		}
 
 		/// <summary>Creates the UI Automation provider of the control.</summary>

@@ -20,7 +20,7 @@ namespace C1.Win.Input
 	[Designer("C1.Win.Input.Design.C1ButtonDesigner")]
 	public class C1Button : Base.C1ButtonControl
 	{
-		private dq _styleElem;
+		private ButtonStyleElement _styleElem;
 
 		/// <summary>
 		/// Creates a new instance of C1Button and returns a reference to it.
@@ -42,25 +42,25 @@ namespace C1.Win.Input
 		{
 			get
 			{
-				return _styleElem.u;
+				return _styleElem.ButtonType;
 			}
 			set
 			{
-				if (_styleElem.u != value)
+				if (_styleElem.ButtonType != value)
 				{
-					_styleElem.u = value;
+					_styleElem.ButtonType = value;
 					ApplyStyle();
 				}
 			}
 		}
 
-		internal override fx m
+		internal override StyleElement StyleElement
 		{
 			get
 			{
 				if (_styleElem == null)
 				{
-					_styleElem = new dr();
+					_styleElem = new C1ButtonStyleElement();
 				}
 				return _styleElem;
 			}

@@ -4,21 +4,21 @@ using C1.Win.Input;
 using C1.Win.Input.Styles;
 using C1.Win.Themes;
 
-internal abstract class fx
+internal abstract class StyleElement
 {
-	internal abstract BaseStyle a();
+	internal abstract BaseStyle CreateStyles();
 
-	internal abstract void b(Control control, BaseStyle style);
+	internal abstract void ApplyStyle(Control control, BaseStyle style);
 }
 
-internal abstract class dq : fx
+internal abstract class ButtonStyleElement : StyleElement
 {
-	internal ButtonType u;
+	internal ButtonType ButtonType;
 
-	internal override void b(Control control, BaseStyle style)
+	internal override void ApplyStyle(Control control, BaseStyle style)
 	{
 		var styles = (ButtonStyles)style;
-		var current = u == ButtonType.Accent ? styles.Accent : styles.Default;
+		var current = ButtonType == ButtonType.Accent ? styles.Accent : styles.Default;
 		var button = (Button)control;
 		button.FlatStyle = FlatStyle.Flat;
 		button.BackColor = current.BackColor;
@@ -27,9 +27,9 @@ internal abstract class dq : fx
 	}
 }
 
-internal class dr : dq
+internal class C1ButtonStyleElement : ButtonStyleElement
 {
-	internal override BaseStyle a()
+	internal override BaseStyle CreateStyles()
 	{
 		return new ButtonStyles();
 	}
