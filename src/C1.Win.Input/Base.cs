@@ -16,7 +16,7 @@ namespace C1.Win.Input.Base
 	{
 		private UiaControl _uiaControl;
 
-		internal C1ButtonControl(bk element)
+		internal C1ButtonControl(C1ButtonElement element)
 		{
 			Element = element;
 			ThemeProvider = new ThemeProvider { CurrentTheme = StyleElement.CreateStyles() };
@@ -24,7 +24,7 @@ namespace C1.Win.Input.Base
 			ApplyStyle();
 		}
 
-		internal bk Element { get; }
+		internal C1ButtonElement Element { get; }
 
 		internal ThemeProvider ThemeProvider { get; }
 

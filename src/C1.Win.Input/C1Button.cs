@@ -25,7 +25,7 @@ namespace C1.Win.Input
 		/// <summary>
 		/// Creates a new instance of C1Button and returns a reference to it.
 		/// </summary>
-		public C1Button() : base(new bk())
+		public C1Button() : base(new C1ButtonElement())
 		{
 			ProviderInfo.b(typeof (C1Button), this);
 		}

@@ -51,7 +51,7 @@ namespace C1.Win.Input
 
 		protected override Size GetContentSize()
 		{
-			Size size = fe.j;
+			Size size = DropDownDefaults.ContentSize;
 			if (Control == null)
 			{
 				if (_dropDownControl.DropDownWidth != -1)

@@ -35,11 +35,11 @@ internal class C1ButtonStyleElement : ButtonStyleElement
 	}
 }
 
-internal class bk : ObservableButtonElement
+internal class C1ButtonElement : ObservableButtonElement
 {
 }
 
-internal static class fe
+internal static class DropDownDefaults
 {
-	internal static readonly Size j = new Size(120, 90);
+	internal static readonly Size ContentSize = new Size(120, 90);
 }

@@ -62,7 +62,7 @@ public class ButtonTests
 	[Fact]
 	public void ElementRaisesBoundsModifiedOnEachSetAndForSizesOnlyOnChange()
 	{
-		var element = new bk();
+		var element = new C1ButtonElement();
 		string log = "";
 		element.BoundsModified += (sender, e) => log += "B";
 		foreach (var set in new Action[] { () => element.Bounds = new Rectangle(1, 2, 3, 4), () => element.Bounds = new Rectangle(1, 2, 3, 4), () => element.Width = 3,

@@ -42,7 +42,7 @@ public class DropDownTests
 			control.DroppedDown = true;
 			Assert.Equal(new Size(202, 82), form.ClientSize);
 			empty.DroppedDown = true;
-			Assert.Equal(fe.j + new Size(2, 2), empty.DropDownForm.ClientSize);
+			Assert.Equal(DropDownDefaults.ContentSize + new Size(2, 2), empty.DropDownForm.ClientSize);
 			control.Dispose();
 			Assert.True(form.IsDisposed);
 		}
