@@ -92,7 +92,7 @@ namespace C1.Win.Input
 		/// <inheritdoc />
 		protected override UiaControl CreateUiaControl()
 		{
-			return new ch(this);
+			return new C1ButtonUiaControl(this);
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace C1.Win.Input
 	{
 		private readonly C1DropDownControlBase _dropDownControl;
 		private Color _borderColor;
-		private cb _uiaFormProvider;
+		private DropDownUiaControl _uiaFormProvider;
 
 		/// <summary>
 		/// Creates a new instance of the DropDownForm class with the provided DropDownControl as its owner.
@@ -103,13 +103,13 @@ namespace C1.Win.Input
 			}
 		}
 
-		internal cb UiaHelper
+		internal DropDownUiaControl UiaHelper
 		{
 			get
 			{
 				if (_uiaFormProvider == null)
 				{
-					_uiaFormProvider = new cb(this, _dropDownControl as C1DropDownControl);
+					_uiaFormProvider = new DropDownUiaControl(this, _dropDownControl as C1DropDownControl);
 				}
 				_uiaFormProvider.Initialize();
 				return _uiaFormProvider;

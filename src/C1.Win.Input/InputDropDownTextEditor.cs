@@ -11,19 +11,19 @@ using System.Windows.Automation.Provider;
 
 internal class InputDropDownTextEditor : InputTextEditor
 {
-    private cb _iet;
+    private DropDownUiaControl _controller;
 
     internal override void SetOwner(EditorContext editor)
     {
         base.SetOwner(editor);
 
-        _drTextEditor = (C1DropDownControlBase)editor;
+        _dropDownControl = (C1DropDownControlBase)editor;
         this.Name = "InputDropDownTextEditor";
     }
 
     protected override bool ShouldHandleEscape()
     {
-        return !_drTextEditor.DroppedDown;
+        return !_dropDownControl.DroppedDown;
     }
 
     protected override void OnReadOnlyChanged(EventArgs e)
@@ -74,19 +74,19 @@ internal class InputDropDownTextEditor : InputTextEditor
         get { return Controller; }
     }
 
-    internal cb Controller
+    internal DropDownUiaControl Controller
     {
         get
         {
-            if (_iet == null)
+            if (_controller == null)
             {
-                _iet = new cb(this, Parent as C1DropDownControlBase);
+                _controller = new DropDownUiaControl(this, Parent as C1DropDownControlBase);
             }
 
-            _iet.Initialize();
-            return _iet;
+            _controller.Initialize();
+            return _controller;
         }
     }
 
-    C1DropDownControlBase _drTextEditor;
+    C1DropDownControlBase _dropDownControl;
 }

@@ -45,9 +45,9 @@ namespace C1.Win.Input.UIAutomation
 	}
 }
 
-internal class ch : UiaControl
+internal class C1ButtonUiaControl : UiaControl
 {
-	internal ch(C1Button button)
+	internal C1ButtonUiaControl(C1Button button)
 		: base(button)
 	{
 	}
@@ -63,11 +63,11 @@ internal class ch : UiaControl
 	}
 }
 
-internal class cb : UiaControl
+internal class DropDownUiaControl : UiaControl
 {
 	private C1DropDownControlBase _dropDownControl;
 
-	internal cb(Control control, C1DropDownControlBase dropDownControl)
+	internal DropDownUiaControl(Control control, C1DropDownControlBase dropDownControl)
 		: base(control)
 	{
 		_dropDownControl = dropDownControl;
