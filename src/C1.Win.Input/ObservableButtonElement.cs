@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using C1.Framework;
-using C1.Win.Input;
 
 // ReSharper disable once CheckNamespace
 
@@ -135,22 +134,22 @@ internal class ObservableButtonElement : ButtonElement
 		}
 	}
 
-	public override void OnGotFocus(EventArgs self)
+	public override void OnGotFocus(EventArgs e)
 	{
-		base.OnGotFocus(self);
-		this.FocusGained?.Invoke(this, self);
+		base.OnGotFocus(e);
+		this.FocusGained?.Invoke(this, e);
 	}
 
-	public override void OnLostFocus(EventArgs self)
+	public override void OnLostFocus(EventArgs e)
 	{
-		base.OnLostFocus(self);
-		this.FocusLost?.Invoke(this, self);
+		base.OnLostFocus(e);
+		this.FocusLost?.Invoke(this, e);
 	}
 
-	protected override void OnStateChanged(ElementFlags self)
+	protected override void OnStateChanged(ElementFlags flag)
 	{
-		base.OnStateChanged(self);
-		switch (self)
+		base.OnStateChanged(flag);
+		switch (flag)
 		{
 		case ElementFlags.Visible:
 			this.VisibilityChanged?.Invoke(this, null);
