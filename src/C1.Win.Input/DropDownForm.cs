@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using C1.Framework;
+using C1.Util.Win;
 using C1.Win.Input.Base;
 using C1.Win.Input.Styles;
 using C1.Win.Themes;
@@ -93,7 +93,7 @@ namespace C1.Win.Input
 		/// <inheritdoc />
 		protected override void WndProc(ref Message m)
 		{
-			if (m.Msg == 0x3D && m.LParam == (IntPtr)(-25) && !DesignMode)
+			if (m.Msg == Win32Const.WM_GETOBJECT && m.LParam == (IntPtr)(-25) && !DesignMode)
 			{
 				m.Result = System.Windows.Automation.Provider.AutomationInteropProvider.ReturnRawElementProvider(Handle, m.WParam, m.LParam, UiaElement);
 			}
