@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 using C1.Framework;
 using C1.Util.Licensing;
 using C1.Win.Input.Localization;

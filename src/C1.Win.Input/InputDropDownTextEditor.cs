@@ -1,8 +1,6 @@
 #pragma warning disable 1591
 using System;
 using System.ComponentModel;
-using System.Drawing.Design;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using C1.Util.Win;
 using C1.Win.Input.Base;
@@ -59,7 +57,7 @@ internal class InputDropDownTextEditor : InputTextEditor
     {
         if (m.Msg == Win32Const.WM_GETOBJECT && (int)m.LParam == -25 && !DesignMode)
         {
-            m.Result = System.Windows.Automation.Provider.AutomationInteropProvider.ReturnRawElementProvider(Handle, m.WParam, m.LParam, RawElementProvider);
+            m.Result = AutomationInteropProvider.ReturnRawElementProvider(Handle, m.WParam, m.LParam, RawElementProvider);
             return;
         }
 
@@ -69,7 +67,7 @@ internal class InputDropDownTextEditor : InputTextEditor
     [EditorBrowsable(EditorBrowsableState.Never),
      Browsable(false),
      DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public virtual System.Windows.Automation.Provider.IRawElementProviderSimple RawElementProvider
+    public virtual IRawElementProviderSimple RawElementProvider
     {
         get { return Controller; }
     }

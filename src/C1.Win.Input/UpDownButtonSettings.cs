@@ -76,7 +76,7 @@ namespace C1.Win.Input
 		/// If you want to set the image's properties in the Designer, set the <see cref="FormatSettingsBase.Visible"/> property value to true.
 		/// </remarks>
 		[C1Description("C1TextBox.UpImage", "The image that is displayed on the Up button.")]
-		[DefaultValue((string)null)]
+		[DefaultValue(null)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Image UpImage
 		{
@@ -132,7 +132,7 @@ namespace C1.Win.Input
 		/// If you want to set the image's properties in the Designer, set the <see cref="FormatSettingsBase.Visible"/> property value to true.
 		/// </remarks>
 		[C1Description("C1TextBox.DownImage", "The image that is displayed on the Down button.")]
-		[DefaultValue((string)null)]
+		[DefaultValue(null)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Image DownImage
 		{
