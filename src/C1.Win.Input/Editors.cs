@@ -36,10 +36,10 @@ namespace C1.Win.Input.Base.Editors
 	{
 		private string _focusText;
 
-		internal virtual void SetOwner(EditorContext editor)
+		internal virtual void SetOwner(EditorContext owner)
 		{
 			Dock = DockStyle.Fill;
-			editor.Controls.Add(this);
+			owner.Controls.Add(this);
 		}
 
 		protected virtual bool ShouldHandleEscape()

@@ -9,13 +9,13 @@ using System.Windows.Automation.Provider;
 
 internal class InputDropDownTextEditor : InputTextEditor
 {
-    private DropDownUiaControl _controller;
+    private DropDownUiaControl _uiaProvider;
 
-    internal override void SetOwner(EditorContext editor)
+    internal override void SetOwner(EditorContext owner)
     {
-        base.SetOwner(editor);
+        base.SetOwner(owner);
 
-        _dropDownControl = (C1DropDownControlBase)editor;
+        _dropDownControl = (C1DropDownControlBase)owner;
         this.Name = "InputDropDownTextEditor";
     }
 
@@ -69,20 +69,20 @@ internal class InputDropDownTextEditor : InputTextEditor
      DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public virtual IRawElementProviderSimple RawElementProvider
     {
-        get { return Controller; }
+        get { return UiaHelper; }
     }
 
-    internal DropDownUiaControl Controller
+    internal DropDownUiaControl UiaHelper
     {
         get
         {
-            if (_controller == null)
+            if (_uiaProvider == null)
             {
-                _controller = new DropDownUiaControl(this, Parent as C1DropDownControlBase);
+                _uiaProvider = new DropDownUiaControl(this, Parent as C1DropDownControlBase);
             }
 
-            _controller.Initialize();
-            return _controller;
+            _uiaProvider.Initialize();
+            return _uiaProvider;
         }
     }
 
